@@ -67,7 +67,7 @@ public class Program {
 				continue;
 			}
 			button.SendMessage("OnClick");
-			Console.WriteLine($"{click}: {SingeltonBase<GameManager>.Instance.currentState}, menu "
+			Console.WriteLine($"{click}: state {SingeltonBase<GameManager>.Instance.currentState}, menu "
 				+ $"{SingeltonBase<MenuManager>.Instance.currentMenu}, field {UserPrefs.currentField} harvest "
 				+ $"{UserPrefs.isHarvestActivity} selling {UserPrefs.isSellingActivity}, confirmation "
 				+ $"{ConfirmationDailogStatus.purchaseType} {ConfirmationDailogStatus.idOfItem}, shop shows "
